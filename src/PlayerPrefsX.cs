@@ -1,0 +1,24 @@
+using UnityEngine;
+using Microsoft.Win32;
+
+public class PlayerPrefsX
+{
+
+public static void SetBool(string name, bool booleanValue) {
+    PlayerPrefs.SetInt(name, booleanValue ? 1 : 0);
+}
+ 
+public static bool GetBool(string name) {
+    // A missing key reads as 0 and so as false. Any stored value other than 1 is also false.
+    return PlayerPrefs.GetInt(name) == 1 ? true : false;
+}
+ 
+public static bool GetBool(string name, bool defaultValue) {
+    if (PlayerPrefs.HasKey(name)) {
+        return GetBool(name);
+    }
+ 
+    return defaultValue;
+}
+
+}
