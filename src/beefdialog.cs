@@ -130,7 +130,7 @@ public class beefdialog : MonoBehaviour {
 			
 			tk2dSprite sprite = childGo.AddComponent<tk2dSprite>();
 			
-			beefdialogbtn scriptButton = childGo.AddComponent<beefdialogbtn>();		
+			scriptButton = childGo.AddComponent<beefdialogbtn>();		
 			scriptButton.nameOfParent = i;
 			scriptButton.TouchDown_Click_Event_with_int_params +=new System.Action<int>(clickOnItem);
 			
