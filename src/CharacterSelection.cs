@@ -37,7 +37,8 @@ public class CharacterSelection : MonoBehaviour {
 				GameManager.Instance.selection_scene_flag = !GameManager.Instance.selection_scene_flag;
 			} else {
 				GameManager.Instance.SelectionAdsFlag = false;
-				GameManager.Instance.admobADObj.Call ("displayInterstitial");
+				GameManager.Instance.loadADObj ();
+				GameManager.Instance.obj.Call ("displayInterstitial");
 				GameManager.Instance.selection_scene_flag = !GameManager.Instance.selection_scene_flag;
 			}
 			

@@ -85,13 +85,13 @@ public class beefFinalrScript : MonoBehaviour {
 	}
 	
 	/// <summary>
-	/// The back button returns to scene 3.
+	/// The back button returns to scene 2.
 	/// </summary>
 	void Update() {
 		if (Application.platform==RuntimePlatform.Android) {
 			
 			if (Input.GetKey (KeyCode.Escape)) {
-				Application.LoadLevel(3);
+				Application.LoadLevel(2);
 				
 				
 			}

@@ -171,7 +171,7 @@ public void addSelectedItem(int pItemNumber) {
 		}
 		private void Restore()
 	{
-		Application.LoadLevel(18);
+		Application.LoadLevel(17);
 	}
 
 }
