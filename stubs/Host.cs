@@ -42,7 +42,10 @@ namespace UnityEngine
         // named file from now on (null: in memory only).
         public static void Reset(string prefsFile)
         {
-            objects.Clear();
+            foreach (GameObject o in objects.ToArray())
+            {
+                Kill(o);
+            }
             destroyQueue.Clear();
             routines.Clear();
             Log.Clear();

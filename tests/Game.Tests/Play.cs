@@ -27,12 +27,30 @@ public abstract class Play
         Host.Frame();
     }
 
-    protected static void Tap(params string[] names)
+    // Each name is tapped, each number waited for in seconds.
+    protected static void Do(params object[] steps)
     {
-        foreach (string name in names)
+        foreach (object step in steps)
         {
-            Assert.True(Host.Tap(name), "tap " + name);
+            if (step is string name)
+            {
+                Assert.True(Host.Tap(name), "tap " + name);
+            }
+            else
+            {
+                Host.Run(System.Convert.ToSingle(step));
+            }
         }
+    }
+
+    protected static bool Active(string name)
+    {
+        return Find(name) != null;
+    }
+
+    protected static float Alpha(GameObject o)
+    {
+        return o.GetComponent<tk2dSprite>().color.a;
     }
 
     protected static GameObject Find(string name)
