@@ -276,13 +276,13 @@ public class BeefCookingScript : MonoBehaviour
 	void next()
 	{
 		GameObject.Find("btnpress").GetComponent<AudioSource> ().Play ();
-		// Scene indices depend on the build settings order; 9 is the next step and 8 reloads this
-		// one.
+		// Scene indices depend on the build settings order; 9 is this scene, which Restore
+		// reloads.
 		Application.LoadLevel(9);
 	}
 	void Restore()
 	{
-		Application.LoadLevel(8);
+		Application.LoadLevel(9);
 	}
 
 }

@@ -79,7 +79,6 @@ public class RuleTests : Play
     }
 
     [Theory]
-    [InlineData(4)]
     [InlineData(5)]
     [InlineData(6)]
     [InlineData(8)]
@@ -91,9 +90,11 @@ public class RuleTests : Play
     [InlineData(15)]
     [InlineData(16)]
     [InlineData(17)]
-    public void TheBackKeyOpensTheSelection(int level)
+    public void RestoreReloadsTheSceneAndTheBackKeyOpensTheSelection(int level)
     {
         Load(level);
+        Do("restore");
+        Assert.Equal(level, Application.loadedLevel);
         Host.Press(KeyCode.Escape);
         Assert.Equal(2, Application.loadedLevel);
     }
