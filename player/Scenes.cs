@@ -75,11 +75,11 @@ public static class Scenes
 
     static void BuildSpa()
     {
-        Dictionary<string, GameObject> made = Build("", "teeth teethdirt Btnpress dropwater bubbles", "", "");
         string[] tools = { "Shower", "Towel", "brush", "toothbrush", "CreamSpunch", "Spunch", "Tube", "BrushonShelf", "tweezer" };
+        Dictionary<string, GameObject> made = Build("", "teeth teethdirt Btnpress dropwater bubbles " + string.Join(" ", tools), "", "");
         for (int i = 0; i < tools.Length; i++)
         {
-            Add(made[tools[i]] = Placeholder(tools[i]), "Drag");
+            Add(made[tools[i]], "Drag");
             made[tools[i]].transform.position = new Vector3(-6f + 1.5f * i, -3f);
         }
         GameManager.Instance.DropwaterParticalSystem = made["dropwater"].GetComponent<ParticleSystem>();
