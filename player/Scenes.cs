@@ -99,7 +99,11 @@ public static class Scenes
 
     static void Final(string script, string dialogScript)
     {
-        Build(script, FinalObjects, FinalButtons, "");
+        Dictionary<string, GameObject> made = Build(script, FinalObjects, FinalButtons, "");
+        foreach (string name in new[] { "bbq", "ketchup", "mustard" })
+        {
+            made[name].transform.parent = made["sauce"].transform;
+        }
         MonoBehaviour dialog = Add(new GameObject("dialog"), dialogScript);
         dialog.GetType().GetField("collection").SetValue(dialog, Blank);
         dialog.GetType().GetField("sortOrder").SetValue(dialog, 10);

@@ -254,12 +254,7 @@ namespace UnityEngine
 
         static void EndOfFrame()
         {
-            Object[] doomed = destroyQueue.ToArray();
-            destroyQueue.Clear();
-            foreach (Object o in doomed)
-            {
-                Kill(o);
-            }
+            KillQueued();
             if (pendingLevel is int level)
             {
                 pendingLevel = null;
@@ -280,6 +275,18 @@ namespace UnityEngine
                 {
                     Print("level " + level + ": no scene");
                 }
+                KillQueued();
+            }
+        }
+
+        // Carries out the destroys asked for so far, in the order they were asked.
+        static void KillQueued()
+        {
+            Object[] doomed = destroyQueue.ToArray();
+            destroyQueue.Clear();
+            foreach (Object o in doomed)
+            {
+                Kill(o);
             }
         }
 

@@ -41,9 +41,9 @@ public class FinalTests : Play
     public void DishFinalTakesSaucesASideOrderAndBites(int level)
     {
         Load(level);
-        Do("bbq", "ketchup", "mustard");
-        Assert.True(Active("bbq_taco") && Active("ketchup_taco") && Active("mustard_taco"));
-        Assert.False(Active("bbq") || Active("ketchup") || Active("mustard"));
+        Do("bbq", "ketchup");
+        Assert.True(Active("bbq_taco") && Active("ketchup_taco") && Active("mustard"));
+        Assert.False(Active("bbq") || Active("ketchup") || Active("mustard_taco"));
 
         Do("sideorder");
         Assert.Equal(17, Find("dialog").transform.childCount);
@@ -54,7 +54,8 @@ public class FinalTests : Play
         Assert.True(Active("sharing"));
 
         Do("eat");
-        Assert.False(Active("sauce") || Active("sideorder") || Active("eat"));
+        Assert.False(Active("sauce") || Active("mustard") || Active("sideorder") || Active("eat"));
+        Assert.True(Active("bbq_taco"));
         Assert.True(Host.Tap("bg", new Vector3(2f, 1f)));
         GameObject bite = Find("DepthMask(Clone)");
         Assert.Equal(2f, bite.transform.position.x, 3);

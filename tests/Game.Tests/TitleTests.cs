@@ -59,13 +59,13 @@ public class TitleTests : Play
         Assert.True(music != null);
 
         Load(2);
-        Host.Frame();
         Assert.Single(Host.Objects(), o => o.name == "in_game_sound");
         Assert.True(music == Find("in_game_sound"));
 
         Do("back");
         Assert.True(music == null);
         Assert.Equal(2, Application.loadedLevel);
+        Assert.Single(Host.Objects(), o => o.name == "in_game_sound");
         Assert.True(Find("in_game_sound") != null);
     }
 
