@@ -72,21 +72,4 @@ public class FinalTests : Play
         Assert.True(Active("sharing"));
         Assert.Equal("blank", Sprite("addon"));
     }
-
-    [Fact]
-    public void FishFinalRestoreReloadsTheFishFinal()
-    {
-        Load(17);
-        Do("restore");
-        Assert.Equal(17, Application.loadedLevel);
-        Assert.True(Active("eat"));
-    }
-
-    [Fact]
-    public void BeefFinalBackKeyOpensTheSelection()
-    {
-        Load(10);
-        Host.Press(KeyCode.Escape);
-        Assert.Equal(2, Application.loadedLevel);
-    }
 }

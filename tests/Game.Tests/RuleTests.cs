@@ -83,6 +83,7 @@ public class RuleTests : Play
     [InlineData(6)]
     [InlineData(8)]
     [InlineData(9)]
+    [InlineData(10)]
     [InlineData(11)]
     [InlineData(12)]
     [InlineData(13)]
@@ -95,6 +96,7 @@ public class RuleTests : Play
         Load(level);
         Do("restore");
         Assert.Equal(level, Application.loadedLevel);
+        Assert.True(Active("restore"));
         Host.Press(KeyCode.Escape);
         Assert.Equal(2, Application.loadedLevel);
     }
