@@ -69,8 +69,8 @@ public class iTween : MonoBehaviour
         iTween tween = target.AddComponent<iTween>();
         tween.kind = kind;
         Vector3 now = tween.Value;
-        Vector3 given = args.Contains("position") ? (Vector3)args["position"] : new Vector3(Number(args, "x", now.x), Number(args, "y", now.y), Number(args, "z", now.z));
         bool all = args.Contains("position");
+        Vector3 given = all ? (Vector3)args["position"] : new Vector3(Number(args, "x", now.x), Number(args, "y", now.y), Number(args, "z", now.z));
         tween.axes = new[] { all || args.Contains("x"), all || args.Contains("y"), all || args.Contains("z") };
         tween.from = backwards ? given : now;
         tween.to = backwards ? now : given;
