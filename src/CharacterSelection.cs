@@ -56,7 +56,9 @@ public class CharacterSelection : MonoBehaviour {
 	/// is stored only after the wait.
 	/// </summary>
 	IEnumerator Char1btnUp() {
-		Btnclick.GetComponent<AudioSource> ().Play ();
+		if (GameManager.Instance.sound) {
+			Btnclick.GetComponent<AudioSource> ().Play ();
+		}
 		playParticle ();
 		yield return new WaitForSeconds(2);
 		GameManager.Instance.i_SelectedCharacter = 1;

@@ -50,10 +50,10 @@ public class Drag : MonoBehaviour
 
     void OnMouseDrag()
     {
-        // Looked up on every drag frame; the toothbrush branch below needs them and SetActive
-        // would fail on null if they are missing.
+        // Looked up on every drag frame; the toothbrush branch below needs them. The dirt is
+        // hidden until the toothbrush shows it, so it is looked up among inactive objects too.
         teeth = GameObject.Find("teeth");
-        teethdirt = GameObject.Find("teethdirt");
+        teethdirt = Array.Find(Resources.FindObjectsOfTypeAll<GameObject>(), o => o.name == "teethdirt");
         Vector3 mousePos = new Vector3(Input.mousePosition.x, Input.mousePosition.y, screenPoint.z);
         Vector3 position = Camera.main.ScreenToWorldPoint(mousePos) + offset;
         transform.position = position;

@@ -445,6 +445,7 @@ public class SaladCookingScript : MonoBehaviour {
             GameManager.Instance.spoon2.SetActive(false);
             GameManager.Instance.stock_pan.transform.GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, 0f);
             GameManager.Instance.bean_pan.transform.GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, 0f);
+            GameManager.Instance.bean2_pan.transform.GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, 0f);
             GameManager.Instance.cooked_2.transform.GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, 0f);
             GameManager.Instance.cooked_3.transform.GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, 1f);
             // The off button appears only after the third stir, which ends the sequence.

@@ -135,6 +135,7 @@ public class SaladMixingScript : MonoBehaviour {
 		GameManager.Instance.coriander_inpan.SetActive (false);
 		GameManager.Instance.onion_pan.SetActive (false);
 		GameManager.Instance.cabbage_pan.SetActive (false);
+		GameManager.Instance.lemon_pan.SetActive (false);
 		GameManager.Instance.mixed.SetActive (true);
 		
 		GameManager.Instance.next.SetActive (true);

@@ -33,7 +33,7 @@ public class beefdialog : MonoBehaviour {
 		
 		GameManager.Instance.BtnHome = GameObject.Find ("sharing");
 		
-		mainScript = new beefFinalrScript ();
+		mainScript = FindObjectOfType<beefFinalrScript> ();
 		
 	}
 	
@@ -120,12 +120,12 @@ public class beefdialog : MonoBehaviour {
 		
 		ItemList = new ArrayList ();
 		
-		// Creates one thumbnail per cell, 3 x 5 = 15, named from "sideorder_thmbs_ (1" to
-		// "sideorder_thmbs_ (15". The same number is handed to clickOnItem.
+		// Creates one thumbnail per cell, 3 x 5 = 15, named from "sideorder_thmbs_ (1)" to
+		// "sideorder_thmbs_ (15)". The same number is handed to clickOnItem.
 		for(int i=1;i<=rows*cols;i++){
 			
 			
-			GameObject childGo = new GameObject(gameObjName+i);
+			GameObject childGo = new GameObject(gameObjName+i+")");
 			childGo.transform.parent = gameObject.transform;
 			
 			tk2dSprite sprite = childGo.AddComponent<tk2dSprite>();
@@ -136,7 +136,7 @@ public class beefdialog : MonoBehaviour {
 			
 			sprite.Collection = collection;
 			sprite.spriteId = i;
-			sprite.SetSprite(sprite.Collection.GetSpriteIdByName(gameObjName+i));
+			sprite.SetSprite(sprite.Collection.GetSpriteIdByName(gameObjName+i+")"));
 			sprite.SortingOrder = sortOrder;
 			ItemList.Add(sprite);
 			numberofElements++;

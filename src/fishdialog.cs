@@ -37,12 +37,12 @@ private GameObject Btnglasses;
 private GameObject BtnNext;
 private GameObject Btnsparkles;
 private GameObject Btnclick;
-private beefFinalrScript mainScript;
+private fishFinalrScript mainScript;
 
 	// Use this for initialization
 	void Start () {
 		GameManager.Instance.BtnHome = GameObject.Find ("sharing");	
-		this.mainScript = new beefFinalrScript ();
+		this.mainScript = FindObjectOfType<fishFinalrScript> ();
 	}
 	private void clickOnItem(int num)
 	{
@@ -120,7 +120,7 @@ private beefFinalrScript mainScript;
 		ItemList = new ArrayList();
 		for (int i=1; i<=rows*cols; i++)
 		{
-			GameObject itemSpriteGO = new GameObject(gameObjName + i);
+			GameObject itemSpriteGO = new GameObject(gameObjName + i + ")");
 			itemSpriteGO.transform.parent = this.gameObject.transform;		
 			tk2dSprite item = (tk2dSprite)itemSpriteGO.AddComponent<tk2dSprite>();
 						beefdialogbtn getItemNumber = (beefdialogbtn)itemSpriteGO.AddComponent<beefdialogbtn>();
@@ -130,7 +130,7 @@ private beefFinalrScript mainScript;
 			getItemNumber.TouchDown_Click_Event_with_int_params +=clickOnItem;
 			item.Collection = collection;
 			item.spriteId = i;
-			item.SetSprite(item.Collection.GetSpriteIdByName(gameObjName + i));
+			item.SetSprite(item.Collection.GetSpriteIdByName(gameObjName + i + ")"));
 			item.SortingOrder = sortOrder;
 			
 			ItemList.Add (item);

@@ -23,7 +23,7 @@ public class saladdialog : MonoBehaviour {
     bool itemsFinished;
     float xIncrement;
     GameObject mParentGm;
-    beefFinalrScript mainScript;
+    saladFinalrScript mainScript;
     GameObject buttonClickSoundObject;
     GameObject Btns;
     GameObject BtnMuffler;
@@ -38,7 +38,7 @@ public class saladdialog : MonoBehaviour {
     {
 
         GameManager.Instance.BtnHome = GameObject.Find("sharing");
-        mainScript = new beefFinalrScript();
+        mainScript = FindObjectOfType<saladFinalrScript>();
 
     }
 
@@ -108,7 +108,7 @@ public class saladdialog : MonoBehaviour {
         }
         else if (GameManager.Instance.s_DialogObjectName.Equals("pins"))
         {
-            // Names run "sideorder_thmbs_ (1" through "sideorder_thmbs_ (15". Each must exist in
+            // Names run "sideorder_thmbs_ (1)" through "sideorder_thmbs_ (15)". Each must exist in
             // the collection.
             gameObjName = "sideorder_thmbs_ (";
             startX = -2.02f;
@@ -125,9 +125,9 @@ public class saladdialog : MonoBehaviour {
         // The list must hold at least one item, because ItemList[0] is read for the cell size.
         for (int i = 1; i <= rows * cols; i++)
         {
-            obj = gameObjName + i;
+            obj = gameObjName + i + ")";
 
-            GameObject mGameObj = new GameObject(gameObjName + i);
+            GameObject mGameObj = new GameObject(gameObjName + i + ")");
             mGameObj.transform.parent = gameObject.transform;
 
 

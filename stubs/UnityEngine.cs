@@ -45,6 +45,13 @@ namespace UnityEngine
             }
         }
 
+        // The first active object's component of that type.
+        public static T FindObjectOfType<T>() where T : Object
+        {
+            GameObject found = Host.objects.Find(o => o.activeInHierarchy && o.GetComponent<T>() != null);
+            return found == null ? null : found.GetComponent<T>();
+        }
+
         public static void DontDestroyOnLoad(Object target)
         {
             ((target as GameObject) ?? ((Component)target).gameObject).kept = true;
@@ -64,6 +71,15 @@ namespace UnityEngine
             clone.transform.position = position;
             clone.transform.localScale = source.transform.localScale;
             return clone;
+        }
+    }
+
+    // Every object, active or not.
+    public static class Resources
+    {
+        public static T[] FindObjectsOfTypeAll<T>() where T : Object
+        {
+            return Host.objects.FindAll(o => o is T).ConvertAll(o => o as T).ToArray();
         }
     }
 

@@ -48,7 +48,7 @@ public class FinalTests : Play
         Do("sideorder");
         Assert.Equal(17, Find("dialog").transform.childCount);
         Assert.False(Active("sharing"));
-        Do("sideorder_thmbs_ (7");
+        Do("sideorder_thmbs_ (7)");
         Assert.Equal("7_03", Sprite("addon"));
         Assert.Equal(0, Find("dialog").transform.childCount);
         Assert.True(Active("sharing"));

@@ -67,6 +67,7 @@ public class KitchenTests : Play
             "tomato", "spoon", 5f, 1.8f, "stock", 3f, 1.8f, "bean", 1.8f, "bean2", "spoon", 5f);
         Assert.Equal(1f, Alpha(Find("cooked_3")));
         Assert.Equal(0f, Alpha(Find("cooked_2")));
+        Assert.Equal(0f, Alpha(Find("bean2_pan")));
         Assert.False(Active("nxtbtn"));
         Do("off");
         Assert.False(Find("sound_heat").GetComponent<AudioSource>().isPlaying);
@@ -92,7 +93,7 @@ public class KitchenTests : Play
         Assert.False(Active("nxtbtn"));
         Host.Run(0.2f);
         Assert.Equal(1f, Alpha(Find("salad_mixed")));
-        Assert.False(Active("cabbage_pan"));
+        Assert.False(Active("cabbage_pan") || Active("lemon_pan"));
         Do("nxtbtn");
         Assert.Equal(16, Application.loadedLevel);
     }

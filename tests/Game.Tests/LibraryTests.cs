@@ -22,7 +22,9 @@ public class LibraryTests : Play
         Assert.False(Find("bubbles").GetComponent<ParticleSystem>().isPlaying);
         Assert.True(Game.Showercomplete);
 
+        Find("teethdirt").SetActive(false);
         Assert.True(Host.Drag("toothbrush", new Vector3(0f, 1f)));
+        Assert.True(Active("teethdirt"));
         Host.Run(0.5f);
         Assert.Equal(0.3641264f, Find("teeth").transform.position.y, 3);
     }

@@ -51,7 +51,7 @@ public class RuleTests : Play
         Load(13);
         Do("sideorder");
         Game.s_DialogObjectName = AppConstants.DIALOG_ITEM_NECKLACE;
-        Do("sideorder_thmbs_ (4");
+        Do("sideorder_thmbs_ (4)");
         Assert.Equal("blank", Sprite("addon"));
         Assert.Equal(17, Find("dialog").transform.childCount);
     }
