@@ -127,7 +127,7 @@ public class saladdialog : MonoBehaviour {
         {
             obj = gameObjName + i + ")";
 
-            GameObject mGameObj = new GameObject(gameObjName + i + ")");
+            GameObject mGameObj = new GameObject(obj);
             mGameObj.transform.parent = gameObject.transform;
 
 
