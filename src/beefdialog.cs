@@ -88,7 +88,7 @@ public class beefdialog : MonoBehaviour {
 		
 		beefdialogbtn scriptButton = dialogCrossGO.AddComponent<beefdialogbtn>();
 		
-		scriptButton.TouchDown_Click_Event += new System.Action(crossButtonClicked);
+		scriptButton.TouchDown_Click_Event += crossButtonClicked;
 		
 		// The background is drawn two orders below the thumbnails and the close button one order
 		// below, so the thumbnails sit on top.
@@ -132,7 +132,7 @@ public class beefdialog : MonoBehaviour {
 			
 			scriptButton = childGo.AddComponent<beefdialogbtn>();		
 			scriptButton.nameOfParent = i;
-			scriptButton.TouchDown_Click_Event_with_int_params +=new System.Action<int>(clickOnItem);
+			scriptButton.TouchDown_Click_Event_with_int_params +=clickOnItem;
 			
 			sprite.Collection = collection;
 			sprite.spriteId = i;

@@ -81,8 +81,8 @@ private fishFinalrScript mainScript;
 		dialogBgGO.transform.parent = this.gameObject.transform;
 		dialogCrossGO.transform.parent = this.gameObject.transform;
 		
-		bgSprite = (tk2dSprite)dialogBgGO.AddComponent<tk2dSprite>();
-		crossSprite = (tk2dSprite)dialogCrossGO.AddComponent<tk2dSprite>();
+		bgSprite = dialogBgGO.AddComponent<tk2dSprite>();
+		crossSprite = dialogCrossGO.AddComponent<tk2dSprite>();
 		
 		bgSprite.Collection = collection;
 		crossSprite.Collection = collection;
@@ -92,7 +92,7 @@ private fishFinalrScript mainScript;
 		bgSprite.SetSprite(bgSprite.Collection.GetSpriteIdByName("dlg_box"));
 		crossSprite.SetSprite(crossSprite.Collection.GetSpriteIdByName("img"));
 		
-		beefdialogbtn dClickDisable = (beefdialogbtn)dialogCrossGO.AddComponent<beefdialogbtn>();
+		beefdialogbtn dClickDisable = dialogCrossGO.AddComponent<beefdialogbtn>();
 	 	dClickDisable.TouchDown_Click_Event += crossButtonClicked;
 		// Draw order from back to front: box, close button, then thumbnails at sortOrder.
 		bgSprite.SortingOrder = sortOrder - 2;
@@ -122,8 +122,8 @@ private fishFinalrScript mainScript;
 		{
 			GameObject itemSpriteGO = new GameObject(gameObjName + i + ")");
 			itemSpriteGO.transform.parent = this.gameObject.transform;		
-			tk2dSprite item = (tk2dSprite)itemSpriteGO.AddComponent<tk2dSprite>();
-						beefdialogbtn getItemNumber = (beefdialogbtn)itemSpriteGO.AddComponent<beefdialogbtn>();
+			tk2dSprite item = itemSpriteGO.AddComponent<tk2dSprite>();
+						beefdialogbtn getItemNumber = itemSpriteGO.AddComponent<beefdialogbtn>();
 			
 			// This number is what clickOnItem receives when the thumbnail is touched.
 			getItemNumber.nameOfParent = i;
@@ -169,7 +169,7 @@ private fishFinalrScript mainScript;
 			// Each row sits (height + 0.2) below the one before it.
 			startY = startY - (itemSpriteHeight + verPad);
 		}			
-		this.gameObject.transform.Translate(new Vector3(00f,0f,0));
+		this.gameObject.transform.Translate(new Vector3(0f,0f,0));
 	}
 	public void destroyChilds(){
 		// The count is taken first. Destroy takes effect at the end of the frame, so the child
@@ -202,7 +202,7 @@ private fishFinalrScript mainScript;
 		{
 			for (int i=0;i<GameManager.Instance.vegetableList.Count;i++)
 			{	
-				Destroy((GameObject)(GameManager.Instance.vegetableList[i]));
+				Destroy(GameManager.Instance.vegetableList[i]);
 			}
 		}
 	}

@@ -221,7 +221,7 @@ public class saladdialog : MonoBehaviour {
         {
             for (int i = 0; i < GameManager.Instance.vegetableList.Count; i++)
             {
-                Destroy((GameObject)GameManager.Instance.vegetableList[i]);
+                Destroy(GameManager.Instance.vegetableList[i]);
             }
         }
     }
