@@ -93,7 +93,7 @@ public class DragHairstyle : MonoBehaviour
 
     void sparklePlay()
     {
-        ParticleSystem sparPar = GameObject.Find("sparkles").GetComponent<ParticleSystem>();
+        GameObject.Find("sparkles").GetComponent<ParticleSystem>();
 
         // Sorting order 15 draws the sparkles above the character sprites.
         GameObject.Find("sparkles").GetComponent<Renderer>().sortingOrder = 15;

@@ -48,7 +48,7 @@ public class FinalScene : MonoBehaviour {
 
 	private void sparklePlay() {
 
-		ParticleSystem sparkleParticalSystem = GameObject.Find ("sparkles").GetComponent<ParticleSystem> (); //to get the sparkle particle system in the scene. which is in the final scene.
+		GameObject.Find ("sparkles").GetComponent<ParticleSystem> (); //to get the sparkle particle system in the scene. which is in the final scene.
 
 	// A high sorting order draws the sparkles over sprites with lower orders.
 	GameObject.Find ("sparkles").GetComponent<Renderer> ().sortingOrder = 100; //order of the sparkle particle system.

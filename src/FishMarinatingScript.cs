@@ -202,7 +202,7 @@ public class FishMarinatingScript : MonoBehaviour {
 	}
 
     void playTacos() {
-        ParticleSystem tacoAnim = (ParticleSystem)GameObject.Find("tacos").GetComponent<ParticleSystem>();
+        GameObject.Find("tacos").GetComponent<ParticleSystem>();
         // Sorting order 50 draws the particle burst over sprites with a lower order.
         GameObject.Find("tacos").GetComponent<Renderer>().sortingOrder = 50;
         GameObject.Find("tacos").GetComponent<ParticleSystem>().Play();

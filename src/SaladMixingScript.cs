@@ -159,7 +159,7 @@ public class SaladMixingScript : MonoBehaviour {
 	}
 
 	void playTacos() {
-		ParticleSystem tacoAnim = (ParticleSystem)GameObject.Find("tacos").GetComponent<ParticleSystem>();
+		GameObject.Find("tacos").GetComponent<ParticleSystem>();
 		GameObject.Find("tacos").GetComponent<Renderer>().sortingOrder = 50;
 		GameObject.Find("tacos").GetComponent<ParticleSystem>().Play();
 	}

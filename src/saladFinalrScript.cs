@@ -132,16 +132,16 @@ public class saladFinalrScript : MonoBehaviour
     void playParticle()
     {
         GameObject.Find("sound_great").GetComponent<AudioSource>().Play();
-        ParticleSystem ps_01 = GameObject.Find("veg1").GetComponent<ParticleSystem>();
+        GameObject.Find("veg1").GetComponent<ParticleSystem>();
         // Sorting order 20 draws the particles above the dish sprites.
         GameObject.Find("veg1").GetComponent<Renderer>().sortingOrder = 20;
         GameObject.Find("veg1").GetComponent<ParticleSystem>().Play();
 
-         ParticleSystem ps_02 = GameObject.Find("veg2").GetComponent<ParticleSystem>();
+         GameObject.Find("veg2").GetComponent<ParticleSystem>();
         GameObject.Find("veg2").GetComponent<Renderer>().sortingOrder = 20;
         GameObject.Find("veg2").GetComponent<ParticleSystem>().Play();
 
-         ParticleSystem ps_03 = GameObject.Find("veg3").GetComponent<ParticleSystem>();
+         GameObject.Find("veg3").GetComponent<ParticleSystem>();
         GameObject.Find("veg3").GetComponent<Renderer>().sortingOrder = 20;
         GameObject.Find("veg3").GetComponent<ParticleSystem>().Play();
 
