@@ -131,7 +131,7 @@ public class beefdialog : MonoBehaviour {
 			tk2dSprite sprite = childGo.AddComponent<tk2dSprite>();
 			
 			scriptButton = childGo.AddComponent<beefdialogbtn>();		
-			scriptButton.nameOfParent = i;
+			scriptButton.itemNumber = i;
 			scriptButton.TouchDown_Click_Event_with_int_params +=clickOnItem;
 			
 			sprite.Collection = collection;

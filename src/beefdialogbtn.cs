@@ -9,14 +9,14 @@ public class beefdialogbtn : MonoBehaviour {
 
 	public event Action TouchDown_Click_Event;
 	public event Action<int> TouchDown_Click_Event_with_int_params;
-	public int nameOfParent;
+	public int itemNumber;
 
 	void OnMouseDown () {
 		if (TouchDown_Click_Event != null) {
 			TouchDown_Click_Event ();
 		}
 		if (TouchDown_Click_Event_with_int_params != null) {
-			TouchDown_Click_Event_with_int_params (nameOfParent);
+			TouchDown_Click_Event_with_int_params (itemNumber);
 		}
 	}
 }

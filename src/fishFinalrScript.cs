@@ -62,8 +62,8 @@ public void addSelectedItem(int pItemNumber) {
 			GameManager.Instance.b_isBraceletSelected = true;
 			// Looked up again rather than using the field, so this works even if Start has not run
 			// on this instance.
-			GameObject g = GameObject.Find ("addon");
-			_SRecipe = g.GetComponent<tk2dSprite> ();
+			GameObject recipeObject = GameObject.Find ("addon");
+			_SRecipe = recipeObject.GetComponent<tk2dSprite> ();
 			if (_SRecipe != null) {
 				_SRecipe.SetSprite (_SRecipe.Collection.GetSpriteIdByName (GameManager.Instance.i_SelectedItem+"_03"));
 			}

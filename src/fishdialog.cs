@@ -92,8 +92,8 @@ private fishFinalrScript mainScript;
 		bgSprite.SetSprite(bgSprite.Collection.GetSpriteIdByName("dlg_box"));
 		crossSprite.SetSprite(crossSprite.Collection.GetSpriteIdByName("img"));
 		
-		beefdialogbtn dClickDisable = dialogCrossGO.AddComponent<beefdialogbtn>();
-	 	dClickDisable.TouchDown_Click_Event += crossButtonClicked;
+		beefdialogbtn crossButton = dialogCrossGO.AddComponent<beefdialogbtn>();
+	 	crossButton.TouchDown_Click_Event += crossButtonClicked;
 		// Draw order from back to front: box, close button, then thumbnails at sortOrder.
 		bgSprite.SortingOrder = sortOrder - 2;
 		crossSprite.SortingOrder = sortOrder - 1;
@@ -123,11 +123,11 @@ private fishFinalrScript mainScript;
 			GameObject itemSpriteGO = new GameObject(gameObjName + i + ")");
 			itemSpriteGO.transform.parent = this.gameObject.transform;		
 			tk2dSprite item = itemSpriteGO.AddComponent<tk2dSprite>();
-						beefdialogbtn getItemNumber = itemSpriteGO.AddComponent<beefdialogbtn>();
+						beefdialogbtn itemButton = itemSpriteGO.AddComponent<beefdialogbtn>();
 			
 			// This number is what clickOnItem receives when the thumbnail is touched.
-			getItemNumber.nameOfParent = i;
-			getItemNumber.TouchDown_Click_Event_with_int_params +=clickOnItem;
+			itemButton.itemNumber = i;
+			itemButton.TouchDown_Click_Event_with_int_params +=clickOnItem;
 			item.Collection = collection;
 			item.spriteId = i;
 			item.SetSprite(item.Collection.GetSpriteIdByName(gameObjName + i + ")"));

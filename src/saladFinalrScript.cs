@@ -69,8 +69,8 @@ public class saladFinalrScript : MonoBehaviour
             GameManager.Instance.i_SelectedItem = pItemNumber;
             GameManager.Instance.b_isBraceletSelected = true;
 
-            GameObject gameObj = GameObject.Find("addon");
-            _SRecipe = gameObj.GetComponent<tk2dSprite>();
+            GameObject recipeObject = GameObject.Find("addon");
+            _SRecipe = recipeObject.GetComponent<tk2dSprite>();
             if (_SRecipe != null)
             {
                 _SRecipe.SetSprite(_SRecipe.Collection.GetSpriteIdByName(GameManager.Instance.i_SelectedItem +  "_03"));

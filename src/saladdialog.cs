@@ -91,8 +91,8 @@ public class saladdialog : MonoBehaviour {
 
         bgSprite.SetSprite(bgSprite.Collection.GetSpriteIdByName("dlg_box"));
         crossSprite.SetSprite(crossSprite.Collection.GetSpriteIdByName("img"));
-        beefdialogbtn temp = dialogCrossGO.AddComponent<beefdialogbtn>();
-        temp.TouchDown_Click_Event += crossButtonClicked;
+        beefdialogbtn crossButton = dialogCrossGO.AddComponent<beefdialogbtn>();
+        crossButton.TouchDown_Click_Event += crossButtonClicked;
 
         // Items draw at sortOrder, above the cross at sortOrder - 1, which sits above the box at
         // sortOrder - 2.
@@ -133,7 +133,7 @@ public class saladdialog : MonoBehaviour {
 
             tk2dSprite mEmptySprite = mGameObj.AddComponent<tk2dSprite>();
             beefdialogbtn beefDialogButton = mGameObj.AddComponent<beefdialogbtn>();
-            beefDialogButton.nameOfParent = i;
+            beefDialogButton.itemNumber = i;
             beefDialogButton.TouchDown_Click_Event_with_int_params += clickOnItem;
 
             mEmptySprite.Collection = collection;
