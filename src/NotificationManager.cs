@@ -49,8 +49,6 @@ public class NotificationManager : MonoBehaviour {
 	/// int, so very large day counts overflow.
 	/// </summary>
 	int getTime(FireNotifcations notif){
-		int totalTime=0;
-	    totalTime=getSecondFromDay(notif.day)+getSecondFromHour(notif.hours)+getSecondFromMinute(notif.min);
-		return totalTime;
+		return getSecondFromDay(notif.day)+getSecondFromHour(notif.hours)+getSecondFromMinute(notif.min);
 	}
 }	
