@@ -13,7 +13,6 @@ public class FinalScene : MonoBehaviour {
 
 		sparklePlay (); //to star the sparkle in the background.
 
-		//item 9
 		if (GameManager.Instance.ItemsList != null) {
 			for ( int i = 0; i < GameManager.Instance.ItemsList.Count; i++ ) {
 				// Removing Drag and the collider freezes the placed items so the final picture
